@@ -1,0 +1,17 @@
+using System;
+using System.Configuration;
+using System.Windows.Forms;
+
+namespace Profesores_HistorialHoras
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FormProfesores_HistorialHoras(ConfigurationManager.ConnectionStrings["escolar"].ConnectionString));
+        }
+    }
+}
