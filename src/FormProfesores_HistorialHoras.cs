@@ -525,7 +525,7 @@ namespace Profesores_HistorialHoras
 
         private bool revisaTotalesDelProfesor(DataRow profesores, int n_col)
         {
-            for (int i = 9; i < n_col; i++)
+            for (int i = 10; i < n_col; i++)
                 if (profesores[i].ToString() != "") return true;
             return false;
         }
@@ -667,7 +667,7 @@ namespace Profesores_HistorialHoras
                         DataRow renglon = HISTORIAL_HORAS_PROFESOR.NewRow();
                         p = p + 1;
                         renglon[1] = "• Periodo: " + obtenDescripcionCicloEscolar(ACTIVIDADES.Rows[indice]["clave_ciclo_escolar"].ToString(), ACTIVIDADES.Rows[indice]["periodo"].ToString());
-                        renglon["Total"] = profesor[10 + can].ToString().Split('.')[0];
+                        renglon["Total"] = profesor[obtenDescripcionCicloEscolar(ACTIVIDADES.Rows[indice]["clave_ciclo_escolar"].ToString(), ACTIVIDADES.Rows[indice]["periodo"].ToString())].ToString().Split('.')[0];
                         can++;
                         ciclo_baj = ciclo_act;
                         HISTORIAL_HORAS_PROFESOR.Rows.Add(renglon);
@@ -711,7 +711,7 @@ namespace Profesores_HistorialHoras
                 dataGridViewExportar.Rows[n].Cells[9].Value  = ACTIVIDADES.Rows[n]["horas"].ToString();
                 dataGridViewExportar.Rows[n].Cells[10].Value = ACTIVIDADES.Rows[n]["tipo"].ToString();
                 dataGridViewExportar.Rows[n].Cells[11].Value = calculaHorasActividad(ACTIVIDADES.Rows[n]["dias"].ToString(), ACTIVIDADES.Rows[n]["horas"].ToString());
-                dataGridViewExportar.Rows[n].Cells[12].Value = profesor[10 + can].ToString().Split('.')[0];
+                dataGridViewExportar.Rows[n].Cells[12].Value = profesor[obtenDescripcionCicloEscolar(ACTIVIDADES.Rows[n]["clave_ciclo_escolar"].ToString(), ACTIVIDADES.Rows[n]["periodo"].ToString())].ToString().Split('.')[0];
                 n = n + 1;
             }
         }

@@ -37,7 +37,6 @@ INSERT INTO dbo.ProfesoresMateriasHorario (clave_ciclo_escolar, periodo, rpe_pro
   ('2015-2016', 'S2', 1001, 100, '1', 1, 1, 'LMV', 7.00, 8.00),
   ('2015-2016', 'S2', 1002, 100, '6', 1, 3, 'LM', 16.00, 18.00),
   ('2015-2016', 'VE', 1002, 101, '7', 2, 1, 'LMXJV', 9.00, 12.00),
-  ('2015-2016', 'AN', 1001, 100, '9', 1, 1, 'S', 8.00, 9.00),
   ('2016-2017', 'S1', 1001, 101, '1', 2, 1, 'LMXJ', 7.00, 9.00);
 INSERT INTO dbo.ProfesoresActividades (clave_ciclo_escolar, periodo, rpe_profesor, clave_actividad, clave_grupo_actividad, id_motivo_disponibilidad, dias, hora_inicio, hora_final) VALUES
   ('2015-2016', 'S1', 1001, '45', '1', 1, 'V', 12.00, 14.00),
