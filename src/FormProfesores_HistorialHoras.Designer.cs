@@ -242,6 +242,7 @@ namespace Profesores_HistorialHoras
             dataGridViewCellStyle4.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             this.dataGridViewHistorialHorasProfesor.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
+            this.dataGridViewHistorialHorasProfesor.RowTemplate.Height = 27;
             this.dataGridViewHistorialHorasProfesor.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewHistorialHorasProfesor.ShowCellErrors = false;
             this.dataGridViewHistorialHorasProfesor.ShowCellToolTips = false;
