@@ -9,8 +9,6 @@ namespace Profesores_HistorialHoras
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FormProfesores_HistorialHoras(ConfigurationManager.ConnectionStrings["escolar"].ConnectionString));
         }
     }

@@ -43,11 +43,10 @@ namespace Microsoft.Reporting.WinForms
 
         public LocalReport LocalReport { get; } = new LocalReport();
         public ZoomMode ZoomMode { get; set; }
-        public DisplayMode DisplayMode { get; private set; }
 
+        // page layout and zoom have nothing to change in a grid
         public void SetDisplayMode(DisplayMode modo)
         {
-            DisplayMode = modo;
         }
 
         public void RefreshReport()

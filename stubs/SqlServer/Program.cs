@@ -291,7 +291,7 @@ static class Program
             if (doneFinal == 0xFE) { resp.WriteByte(0x79); Escribe(resp, new byte[4]); }
             Done(resp, doneFinal, 0x10, total);
         }
-        catch (Exception ex) when (ex is NpgsqlException || ex is InvalidOperationException || ex is NotSupportedException)
+        catch (Exception ex)
         {
             string texto = (ex as PostgresException)?.MessageText ?? ex.Message;
             MemoryStream error = new MemoryStream();
