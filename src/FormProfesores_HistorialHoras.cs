@@ -842,7 +842,7 @@ namespace Profesores_HistorialHoras
             tiempo_laborado = calculaTiempoLaborado(fecha_ingreso, HISTORIAL_HORAS_PROFESOR.Rows[h][8].ToString());
             carrera_asignada = HISTORIAL_HORAS_PROFESOR.Rows[h][4].ToString();
             DataTable dt_foto = fotoProfesorTableAdapter.GetData(Convert.ToInt32(rpe_profesor));
-            if (dt_foto.Rows.Count > 0) foto = (dt_foto.Rows[0]["fotografia"] == DBNull.Value) ? null : (byte[])dt_foto.Rows[0]["fotografia"];
+            foto = (dt_foto.Rows.Count == 0 || dt_foto.Rows[0]["fotografia"] == DBNull.Value) ? null : (byte[])dt_foto.Rows[0]["fotografia"];
         }
 
         private string calculaTiempoLaborado(string fecha_ingreso, string fecha_retiro)

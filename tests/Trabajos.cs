@@ -206,23 +206,32 @@ namespace Profesores_HistorialHoras.Tests
             }
         }
 
+        static void PonFoto(int rpe_profesor)
+        {
+            using (MemoryStream imagen = new MemoryStream())
+            {
+                new Bitmap(4, 4).Save(imagen, ImageFormat.Bmp);
+                Ventana.Ejecuta("INSERT INTO dbo.FotoProfesor (rpe_profesor, fotografia) VALUES (@rpe, @foto)", new SqlParameter("@rpe", rpe_profesor),
+                                new SqlParameter("@foto", imagen.ToArray()));
+            }
+        }
+
+        static DataGridView Reporte(Form ventana)
+        {
+            return (DataGridView)ventana.Control<ReportViewer>("reportViewerHistorialProfesoresConActividades").Controls[0];
+        }
+
         [Fact]
         public void GenerarReporteMuestraLosProfesoresConSuFotoYSusActividades()
         {
             using (Form ventana = Ventana.Abre())
             {
-                byte[] foto;
-                using (MemoryStream imagen = new MemoryStream())
-                {
-                    new Bitmap(4, 4).Save(imagen, ImageFormat.Bmp);
-                    foto = imagen.ToArray();
-                }
-                Ventana.Ejecuta("INSERT INTO dbo.FotoProfesor (rpe_profesor, fotografia) VALUES (1001, @foto)", new SqlParameter("@foto", foto));
+                PonFoto(1001);
                 ventana.Rango("AGO-DIC 2015", "AGO-DIC 2015");
                 ventana.Marca("checkBoxMostrarActividades", "checkBoxENA1", "checkBoxENA2");
                 ventana.Clic("buttonMostrar", "timerMuestra");
                 ventana.Clic("buttonGenerarReporte", "timerReporte");
-                DataGridView reporte = (DataGridView)ventana.Control<ReportViewer>("reportViewerHistorialProfesoresConActividades").Controls[0];
+                DataGridView reporte = Reporte(ventana);
                 string[] Campo(string nombre) => reporte.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[nombre].Value)).ToArray();
                 Assert.Equal(new[] { "1002", "1001", "1001", "1001" }, Campo("rpe_profesor"));
                 Assert.Equal(new[] { "DIAZ GOMEZ BRUNO", "LOPEZ PEREZ ANA", "", "" }, Campo("nombre_profesor"));
@@ -237,6 +246,22 @@ namespace Profesores_HistorialHoras.Tests
                 ventana.Control<Button>("buttonCerrarReporte").PerformClick();
                 Assert.False(ventana.Control<Panel>("panelHistorialProfesoresConActividades").Visible);
                 Assert.True(ventana.Control<Panel>("panelControles").Enabled);
+            }
+        }
+
+        [Fact]
+        public void EnElReporteUnProfesorSinFotoNoTomaLaDelAnterior()
+        {
+            using (Form ventana = Ventana.Abre())
+            {
+                PonFoto(1002);
+                ventana.Rango("AGO-DIC 2015", "AGO-DIC 2015");
+                ventana.Marca("checkBoxMostrarActividades", "checkBoxENA7");
+                ventana.Clic("buttonMostrar", "timerMuestra");
+                ventana.Clic("buttonGenerarReporte", "timerReporte");
+                Assert.Equal(new[] { "1002", "1001" }, Reporte(ventana).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["rpe_profesor"].Value)));
+                Assert.IsAssignableFrom<Image>(Reporte(ventana).Rows[0].Cells["fotografia"].Value);
+                Assert.Null(Reporte(ventana).Rows[1].Cells["fotografia"].Value as Image);
             }
         }
     }
