@@ -15,9 +15,9 @@ using System.Xml.Linq;
 
 namespace Microsoft.Reporting.WinForms
 {
-    public enum DisplayMode { Normal, PrintLayout }
+    public enum DisplayMode { PrintLayout }
 
-    public enum ZoomMode { FullPage, PageWidth, Percent }
+    public enum ZoomMode { PageWidth }
 
     public class ReportDataSource
     {
