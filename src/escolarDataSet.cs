@@ -33,9 +33,8 @@ namespace Profesores_HistorialHoras.escolarDataSetTableAdapters
             get { return conexion; }
         }
 
-        protected DataTable consultaDatos(string txt_consulta, params SqlParameter[] parametros)
+        protected DataTable consultaDatos(DataTable consulta, string txt_consulta, params SqlParameter[] parametros)
         {
-            DataTable consulta = new DataTable();
             SqlDataAdapter datos = new SqlDataAdapter(txt_consulta, conexion);
             datos.SelectCommand.Parameters.AddRange(parametros);
             datos.Fill(consulta);
@@ -56,7 +55,7 @@ namespace Profesores_HistorialHoras.escolarDataSetTableAdapters
     {
         public DataTable GetData()
         {
-            return consultaDatos(" SELECT [RPE], [Nombre del Profesor], [Grado Académico], [Fecha de Ingreso], [Carrera Asignada], [Horas Periodo 1], "
+            return consultaDatos(new DataTable(), " SELECT [RPE], [Nombre del Profesor], [Grado Académico], [Fecha de Ingreso], [Carrera Asignada], [Horas Periodo 1], "
                                + "        [Horas Periodo 2], [Total], fecha_retiro FROM dbo.DatosGrid ");
         }
     }
@@ -65,7 +64,7 @@ namespace Profesores_HistorialHoras.escolarDataSetTableAdapters
     {
         public DataTable GetData(int rpe_profesor)
         {
-            return consultaDatos(" SELECT rpe_profesor, fotografia FROM dbo.FotoProfesor WHERE (rpe_profesor = @rpe_profesor) ",
+            return consultaDatos(new DataTable(), " SELECT rpe_profesor, fotografia FROM dbo.FotoProfesor WHERE (rpe_profesor = @rpe_profesor) ",
                                  new SqlParameter("@rpe_profesor", rpe_profesor));
         }
     }
@@ -97,8 +96,7 @@ namespace Profesores_HistorialHoras.escolarDataSetTableAdapters
         public int Fill(DataTable dataTable)
         {
             if (ClearBeforeFill) dataTable.Clear();
-            SqlDataAdapter datos = new SqlDataAdapter(" SELECT " + string.Join(", ", COLUMNAS) + " FROM dbo.Impresion_ProfesoresFotoHistorialActividades ORDER BY orden ", Connection);
-            return datos.Fill(dataTable);
+            return consultaDatos(dataTable, " SELECT " + string.Join(", ", COLUMNAS) + " FROM dbo.Impresion_ProfesoresFotoHistorialActividades ORDER BY orden ").Rows.Count;
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Security;
 using System.Text;
 using System.Windows.Forms;
@@ -16,18 +18,9 @@ namespace MandarGridAExcel
                 .Append("<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">\n")
                 .Append("<Worksheet ss:Name=\"Hoja1\"><Table>\n");
             agregaRenglon(hoja, new object[] { titulo });
-            int n_col = 0;
-            foreach (DataGridViewColumn columna in grid.Columns) if (columna.Visible) n_col++;
-            object[] valores = new object[n_col];
-            int c = 0;
-            foreach (DataGridViewColumn columna in grid.Columns) if (columna.Visible) valores[c++] = columna.HeaderText;
-            agregaRenglon(hoja, valores);
-            foreach (DataGridViewRow renglon in grid.Rows)
-            {
-                c = 0;
-                foreach (DataGridViewColumn columna in grid.Columns) if (columna.Visible) valores[c++] = renglon.Cells[columna.Index].FormattedValue;
-                agregaRenglon(hoja, valores);
-            }
+            List<DataGridViewColumn> visibles = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            agregaRenglon(hoja, visibles.Select(c => (object)c.HeaderText));
+            foreach (DataGridViewRow renglon in grid.Rows) agregaRenglon(hoja, visibles.Select(c => renglon.Cells[c.Index].FormattedValue));
             hoja.Append("</Table></Worksheet>\n</Workbook>\n");
             string carpeta = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
             Directory.CreateDirectory(carpeta);
@@ -36,7 +29,7 @@ namespace MandarGridAExcel
             MessageBox.Show("Los datos se exportaron a " + archivo, "EXPORTAR A EXCEL", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void agregaRenglon(StringBuilder hoja, object[] valores)
+        private void agregaRenglon(StringBuilder hoja, IEnumerable<object> valores)
         {
             hoja.Append("<Row>");
             foreach (object valor in valores)
