@@ -1,7 +1,8 @@
 // STAND-IN for Microsoft's ReportViewer (Microsoft.Reporting.WinForms), a report renderer that no package
 // registry serves. It renders nothing: RefreshReport() reads the report definition (.rdlc) embedded in the
 // program, and shows in a grid the rows of the data source that the report's data set names, one column per
-// field of the definition (byte[] fields as images). Only the members that the program calls are here.
+// field of the definition (byte[] fields as images, in a column typed Bitmap, which Mono's grid draws as a
+// picture). Only the members that the program calls are here.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -39,6 +40,8 @@ namespace Microsoft.Reporting.WinForms
         public ReportViewer()
         {
             Controls.Add(grid);
+            // Mono's image column draws no DBNull: the rows without a photo hand on null
+            grid.CellFormatting += (sender, e) => { if (e.Value == DBNull.Value) e.Value = null; };
         }
 
         public LocalReport LocalReport { get; } = new LocalReport();
@@ -67,9 +70,9 @@ namespace Microsoft.Reporting.WinForms
             }
             List<object[]> filas = new List<object[]>();
             foreach (DataRowView renglon in renglones)
-                filas.Add(campos.Select(c => renglon[c] is byte[] ? Image.FromStream(new MemoryStream((byte[])renglon[c])) : renglon[c]).ToArray());
+                filas.Add(campos.Select(c => renglon[c] is byte[] ? new Bitmap(new MemoryStream((byte[])renglon[c])) : renglon[c]).ToArray());
             for (int c = 0; c < campos.Count; c++)
-                if (filas.Any(f => f[c] is Image)) reporte.Columns[c].DataType = typeof(Image);
+                if (filas.Any(f => f[c] is Bitmap)) reporte.Columns[c].DataType = typeof(Bitmap);
             foreach (object[] fila in filas) reporte.Rows.Add(fila);
             grid.DataSource = reporte;
         }
