@@ -3,10 +3,7 @@
 # and Xvfb, builds with 0 errors and runs the tests under Mono.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-command -v mono > /dev/null && command -v Xvfb > /dev/null \
-  || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb > /dev/null; }
-bash stubs/SqlServer/iniciar.sh
-pgrep -x Xvfb > /dev/null || { Xvfb :99 -screen 0 1280x1024x24 > /dev/null 2>&1 & sleep 2; }
+bash stubs/iniciar.sh
 dotnet build tests -nologo -v q | tail -n 3
 export DISPLAY=${DISPLAY:-:99} LANG=es_MX.UTF-8
 set +e

@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Starts the stand-ins of what this machine lacks: Mono for Windows' .NET Framework, Xvfb :99 where there is no
+# screen (DISPLAY unset), and PostgreSQL with the SQL Server stand-in. Installs with apt-get what is missing (as root).
+set -euo pipefail
+cd "$(dirname "$0")/.."
+paquetes=""
+command -v mono > /dev/null || paquetes="mono-complete"
+[ -n "${DISPLAY:-}" ] || command -v Xvfb > /dev/null || paquetes="$paquetes xvfb"
+[ -z "$paquetes" ] || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $paquetes > /dev/null; }
+bash stubs/SqlServer/iniciar.sh
+[ -n "${DISPLAY:-}" ] || [ -e /tmp/.X11-unix/X99 ] || { Xvfb :99 -screen 0 1280x1024x24 > /dev/null 2>&1 & sleep 2; }
