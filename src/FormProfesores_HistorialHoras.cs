@@ -656,7 +656,6 @@ namespace Profesores_HistorialHoras
         private void agregarActividades_Normal(ref int p, DataRow profesor, ref int indice, int n_ciclos)
         {            
             string ciclo_baj = "", ciclo_act = "";
-            int can = 0;
             while (indice < ACTIVIDADES.Rows.Count && ACTIVIDADES.Rows[indice]["rpe_profesor"].ToString() == profesor["rpe_profesor"].ToString())
             {
                 if (n_ciclos > 1)
@@ -665,10 +664,10 @@ namespace Profesores_HistorialHoras
                     if (ciclo_baj != ciclo_act)
                     {
                         DataRow renglon = HISTORIAL_HORAS_PROFESOR.NewRow();
+                        string desc_periodo = obtenDescripcionCicloEscolar(ACTIVIDADES.Rows[indice]["clave_ciclo_escolar"].ToString(), ACTIVIDADES.Rows[indice]["periodo"].ToString());
                         p = p + 1;
-                        renglon[1] = "• Periodo: " + obtenDescripcionCicloEscolar(ACTIVIDADES.Rows[indice]["clave_ciclo_escolar"].ToString(), ACTIVIDADES.Rows[indice]["periodo"].ToString());
-                        renglon["Total"] = profesor[obtenDescripcionCicloEscolar(ACTIVIDADES.Rows[indice]["clave_ciclo_escolar"].ToString(), ACTIVIDADES.Rows[indice]["periodo"].ToString())].ToString().Split('.')[0];
-                        can++;
+                        renglon[1] = "• Periodo: " + desc_periodo;
+                        renglon["Total"] = profesor[desc_periodo].ToString().Split('.')[0];
                         ciclo_baj = ciclo_act;
                         HISTORIAL_HORAS_PROFESOR.Rows.Add(renglon);
                     }
@@ -687,19 +686,10 @@ namespace Profesores_HistorialHoras
 
         private void agregarInfoParaExportar(ref int n, DataRow profesor)
         {
-            string ciclo_baj = "", ciclo_act = "";
-            int can = -1;
             while (n < ACTIVIDADES.Rows.Count && ACTIVIDADES.Rows[n]["rpe_profesor"].ToString() == profesor["rpe_profesor"].ToString())
             {
-                ciclo_act = ACTIVIDADES.Rows[n]["clave_ciclo_escolar"].ToString() + ACTIVIDADES.Rows[n]["periodo"].ToString();
-                if (ciclo_baj != ciclo_act)
-                {
-                    can++;
-                    ciclo_baj = ciclo_act;
-                }
                 dataGridViewExportar.Rows.Add();
                 dataGridViewExportar.Rows[n].Cells[0].Value  = obtenDescripcionCicloEscolar(ACTIVIDADES.Rows[n]["clave_ciclo_escolar"].ToString(), ACTIVIDADES.Rows[n]["periodo"].ToString());
-                ciclo_baj                                    = ACTIVIDADES.Rows[n]["clave_ciclo_escolar"].ToString() + ACTIVIDADES.Rows[n]["periodo"].ToString();
                 dataGridViewExportar.Rows[n].Cells[1].Value  = profesor["rpe_profesor"].ToString();
                 dataGridViewExportar.Rows[n].Cells[2].Value  = profesor["Nombre del Profesor"].ToString();
                 dataGridViewExportar.Rows[n].Cells[3].Value  = profesor["Grado Académico"].ToString();
@@ -711,7 +701,7 @@ namespace Profesores_HistorialHoras
                 dataGridViewExportar.Rows[n].Cells[9].Value  = ACTIVIDADES.Rows[n]["horas"].ToString();
                 dataGridViewExportar.Rows[n].Cells[10].Value = ACTIVIDADES.Rows[n]["tipo"].ToString();
                 dataGridViewExportar.Rows[n].Cells[11].Value = calculaHorasActividad(ACTIVIDADES.Rows[n]["dias"].ToString(), ACTIVIDADES.Rows[n]["horas"].ToString());
-                dataGridViewExportar.Rows[n].Cells[12].Value = profesor[obtenDescripcionCicloEscolar(ACTIVIDADES.Rows[n]["clave_ciclo_escolar"].ToString(), ACTIVIDADES.Rows[n]["periodo"].ToString())].ToString().Split('.')[0];
+                dataGridViewExportar.Rows[n].Cells[12].Value = profesor[dataGridViewExportar.Rows[n].Cells[0].Value.ToString()].ToString().Split('.')[0];
                 n = n + 1;
             }
         }
