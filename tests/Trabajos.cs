@@ -179,7 +179,8 @@ namespace Profesores_HistorialHoras.Tests
                 string mensaje = Ventana.Mensaje(() => ventana.Control<Button>("buttonExportar").PerformClick());
                 Assert.Equal("EXPORTAR A EXCEL: Los datos se exportaron a " + archivo, mensaje);
                 XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
-                string[][] renglones = XDocument.Load(archivo).Descendants(ss + "Row").Select(r => r.Elements(ss + "Cell").Select(c => c.Value).ToArray()).ToArray();
+                string[][] Renglones() => XDocument.Load(archivo).Descendants(ss + "Row").Select(r => r.Elements(ss + "Cell").Select(c => c.Value).ToArray()).ToArray();
+                string[][] renglones = Renglones();
                 Assert.Equal(new[] { "HISTORIAL DE HORAS DE PROFESORES (DE   AGO-DIC 2015   A   ENE-JUN 2016)" }, renglones[0]);
                 Assert.Equal(new[] { "RPE", "Nombre del Profesor", "Grado Académico", "Fecha de Ingreso", "Horas Periodo 1", "Horas Periodo 2", "AGO-DIC 2015", "ENE-JUN 2016" }, renglones[1]);
                 Assert.Equal(new[] { "1001", "LOPEZ PEREZ ANA", "DOCTORADO", "16/08/2010", "20", "18", "12", "3" }, renglones[3]);
@@ -188,7 +189,7 @@ namespace Profesores_HistorialHoras.Tests
                 ventana.Marca("checkBoxMostrarActividades", "checkBoxENA1");
                 ventana.Clic("buttonMostrar", "timerMuestra");
                 Ventana.Mensaje(() => ventana.Control<Button>("buttonExportar").PerformClick());
-                renglones = XDocument.Load(archivo).Descendants(ss + "Row").Select(r => r.Elements(ss + "Cell").Select(c => c.Value).ToArray()).ToArray();
+                renglones = Renglones();
                 Assert.Equal("Núm. Horas Periodo", renglones[1][12]);
                 Assert.Equal(new[] { "AGO-DIC 2015", "1001", "LOPEZ PEREZ ANA", "DOCTORADO", "16/08/2010", "20", "001234 - 001", "CALCULO I", "LMV", "07:00 - 09:00",
                                      "Normal", "6", "12" }, renglones[3]);
