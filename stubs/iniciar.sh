@@ -8,4 +8,5 @@ command -v mono > /dev/null || paquetes="mono-complete"
 [ -n "${DISPLAY:-}" ] || command -v Xvfb > /dev/null || paquetes="$paquetes xvfb"
 [ -z "$paquetes" ] || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $paquetes > /dev/null; }
 bash stubs/SqlServer/iniciar.sh
-[ -n "${DISPLAY:-}" ] || [ -e /tmp/.X11-unix/X99 ] || { Xvfb :99 -screen 0 1280x1024x24 > /dev/null 2>&1 & sleep 2; }
+# Xvfb leaves /tmp/.X99-lock behind when it ends unasked: :99 counts as up only while the process named in it runs.
+[ -n "${DISPLAY:-}" ] || kill -0 $(cat /tmp/.X99-lock 2> /dev/null) 2> /dev/null || { Xvfb :99 -screen 0 1280x1024x24 > /dev/null 2>&1 & sleep 2; }
