@@ -865,8 +865,8 @@ namespace Profesores_HistorialHoras
                 desc_periodo = textBoxINI.Text;
             }
             else desc_periodo = HISTORIAL_HORAS_PROFESOR.Rows[h][1].ToString().Replace("• Periodo: ", "~").Split(' ')[0].TrimStart('~') + " " + HISTORIAL_HORAS_PROFESOR.Rows[h][1].ToString().Split(' ')[3];
-            periodo           = (desc_periodo.Contains("AGO-DIC")) ? "S1" : "S2";
-            clave_ciclo_escolar = (periodo == "S1") ? desc_periodo.Split(' ')[1] + "-" + (Convert.ToInt32(desc_periodo.Split(' ')[1]) + 1).ToString() : (Convert.ToInt32(desc_periodo.Split(' ')[1]) - 1).ToString() + "-" + desc_periodo.Split(' ')[1];
+            periodo           = (desc_periodo.Contains("AGO-DIC")) ? "S1" : (desc_periodo.Contains("INVIERNO")) ? "IV" : (desc_periodo.Contains("VERANO")) ? "VE" : "S2";
+            clave_ciclo_escolar = (periodo == "S1" || periodo == "IV") ? desc_periodo.Split(' ')[1] + "-" + (Convert.ToInt32(desc_periodo.Split(' ')[1]) + 1).ToString() : (Convert.ToInt32(desc_periodo.Split(' ')[1]) - 1).ToString() + "-" + desc_periodo.Split(' ')[1];
             sub_total         = HISTORIAL_HORAS_PROFESOR.Rows[h][7].ToString();
         }
 

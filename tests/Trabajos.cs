@@ -247,6 +247,15 @@ namespace Profesores_HistorialHoras.Tests
                 ventana.Control<Button>("buttonCerrarReporte").PerformClick();
                 Assert.False(ventana.Control<Panel>("panelHistorialProfesoresConActividades").Visible);
                 Assert.True(ventana.Control<Panel>("panelControles").Enabled);
+
+                ventana.Rango("AGO-DIC 2014", "AGO-DIC 2016");
+                ventana.Marca("checkBoxINV", "checkBoxVER");
+                ventana.Clic("buttonMostrar", "timerMuestra");
+                ventana.Clic("buttonGenerarReporte", "timerReporte");
+                reporte = Reporte(ventana);
+                Assert.Equal(new[] { "AGO-DIC 2015 2015-2016 S1", "ENE-JUN 2016 2015-2016 S2", "VERANO 2016 2015-2016 VE", "INVIERNO 2015 2015-2016 IV",
+                                     "AGO-DIC 2016 2016-2017 S1", "AGO-DIC 2014 2014-2015 S1" },
+                             Campo("desc_periodo").Zip(Campo("clave_ciclo_escolar"), (d, c) => d + " " + c).Zip(Campo("periodo"), (d, p) => d + " " + p).Distinct());
             }
         }
 
