@@ -930,6 +930,7 @@ namespace Profesores_HistorialHoras
                 {
                     //PROMEDIOS DESGLOSADOS, SE DEBE BORRAR
                     if (textBoxINI.Text != textBoxFIN.Text) sub_tot = c_asig = desc_per = ciclo = cve = "";                    
+                    abuelo = padre = hijo = nieto = "";
                 }
                 impresion_ProfesoresFotoHistorialActividadesTableAdapter.Insertar(i, Convert.ToInt32(rpe), nombre, grado, f_in, h_1, h_2, t_lab, cve, ciclo, desc_per, c_asig, sub_tot, abuelo, padre, hijo, nieto, foto);
             }      

@@ -260,16 +260,18 @@ namespace Profesores_HistorialHoras.Tests
         }
 
         [Fact]
-        public void EnElReporteUnProfesorSinFotoNoTomaLaDelAnterior()
+        public void EnElReporteUnProfesorNoTomaLaFotoNiLasActividadesDelAnterior()
         {
             using (Form ventana = Ventana.Abre())
             {
                 PonFoto(1002);
-                ventana.Rango("AGO-DIC 2015", "AGO-DIC 2015");
-                ventana.Marca("checkBoxMostrarActividades", "checkBoxENA7");
+                ventana.Rango("AGO-DIC 2014", "AGO-DIC 2016");
+                ventana.Marca("checkBoxMostrarActividades", "checkBoxENA2");
                 ventana.Clic("buttonMostrar", "timerMuestra");
                 ventana.Clic("buttonGenerarReporte", "timerReporte");
-                Assert.Equal(new[] { "1002", "1001" }, Reporte(ventana).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["rpe_profesor"].Value)));
+                Assert.Equal(new[] { "1002", "1001", "1005" }, Reporte(ventana).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["rpe_profesor"].Value)));
+                Assert.Equal(new[] { "000045 - 002    TUTORIAS", "000056 - 012    ALGEBRA", "" },
+                             Reporte(ventana).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["abuelo"].Value)));
                 Assert.IsAssignableFrom<Image>(Reporte(ventana).Rows[0].Cells["fotografia"].Value);
                 Assert.Null(Reporte(ventana).Rows[1].Cells["fotografia"].Value as Image);
             }
