@@ -14,7 +14,7 @@ namespace Profesores_HistorialHoras
         //DATOS PARA OBTENER LA INFO
         private string CICLO_INICIAL = "";
         private string CICLO_FINAL = "";
-        private DataTable CICLOS_INICILES = new DataTable();
+        private DataTable CICLOS_INICIALES = new DataTable();
         private DataTable CICLOS_FINALES = new DataTable();
         private string INCLUIR_INVIERNO = "IV";        
         private string INCLUIR_VERANO = "VE";                       
@@ -65,8 +65,8 @@ namespace Profesores_HistorialHoras
                        + " HAVING      (periodo = 'S1') AND (clave_ciclo_escolar + periodo >= '0000-0001S1') OR "
                        + "                       (periodo = 'S2') AND (clave_ciclo_escolar + periodo >= '0000-0001S1') "
                        + " ORDER BY clave_ciclo_escolar DESC, periodo DESC ";    
-            consultaDatos(ref CICLOS_INICILES, txt);
-            for (int i = 0; i < CICLOS_INICILES.Rows.Count; i++) comboBoxINI.Items.Add(CICLOS_INICILES.Rows[i]["descripcion"].ToString());
+            consultaDatos(ref CICLOS_INICIALES, txt);
+            for (int i = 0; i < CICLOS_INICIALES.Rows.Count; i++) comboBoxINI.Items.Add(CICLOS_INICIALES.Rows[i]["descripcion"].ToString());
             if (comboBoxINI.Items.Count > 0) comboBoxINI.SelectedIndex = 0;
         }
 
@@ -104,7 +104,7 @@ namespace Profesores_HistorialHoras
                 dataGridViewHistorialHorasProfesor.DataSource = null;
                 dataGridViewHistorialHorasProfesor.Columns.Clear();
                 DataTable ciclos = new DataTable();
-                CICLO_INICIAL = CICLOS_INICILES.Rows[comboBoxINI.SelectedIndex]["clave_ciclo_escolar"].ToString() + CICLOS_INICILES.Rows[comboBoxINI.SelectedIndex]["periodo"].ToString();
+                CICLO_INICIAL = CICLOS_INICIALES.Rows[comboBoxINI.SelectedIndex]["clave_ciclo_escolar"].ToString() + CICLOS_INICIALES.Rows[comboBoxINI.SelectedIndex]["periodo"].ToString();
                 CICLO_FINAL = CICLOS_FINALES.Rows[comboBoxFIN.SelectedIndex]["clave_ciclo_escolar"].ToString() + CICLOS_FINALES.Rows[comboBoxFIN.SelectedIndex]["periodo"].ToString();
                 string txt = " SELECT     clave_ciclo_escolar, periodo, REPLACE(REPLACE(REPLACE(REPLACE(periodo, 'S1', '1'), 'IV', '2'), 'S2', '3'), 'VE', '4') AS orden "
                            + " FROM         dbo.ProfesoresMateriasHorario "
@@ -759,7 +759,7 @@ namespace Profesores_HistorialHoras
             textBoxINI.Text                   = comboBoxINI.Text;
             checkBoxMostrarActividades.Enabled = (comboBoxTipoResumen.SelectedIndex == 1) ? textBoxINI.Text == textBoxFIN.Text : true;
             //--CARGAR CICLOS FINALES
-            string ini = CICLOS_INICILES.Rows[comboBoxINI.SelectedIndex]["clave_ciclo_escolar"].ToString() + CICLOS_INICILES.Rows[comboBoxINI.SelectedIndex]["periodo"].ToString();
+            string ini = CICLOS_INICIALES.Rows[comboBoxINI.SelectedIndex]["clave_ciclo_escolar"].ToString() + CICLOS_INICIALES.Rows[comboBoxINI.SelectedIndex]["periodo"].ToString();
             string fin = (comboBoxFIN.SelectedIndex >= 0) ? CICLOS_FINALES.Rows[comboBoxFIN.SelectedIndex]["clave_ciclo_escolar"].ToString() + CICLOS_FINALES.Rows[comboBoxFIN.SelectedIndex]["periodo"].ToString() : "~";
             comboBoxFIN.Items.Clear();
             string txt = " SELECT     TOP (100) PERCENT clave_ciclo_escolar, periodo, REPLACE(REPLACE(periodo, 'S1', 'AGO-DIC ' + SUBSTRING(clave_ciclo_escolar, 1, 4)),  "
