@@ -502,7 +502,7 @@ namespace Profesores_HistorialHoras
                     }
                 }
                 dataGridViewHistorialHorasProfesor.DataSource = HISTORIAL_HORAS_PROFESOR;
-                fomateaCeldasGrid(ciclos.Rows.Count);                
+                formateaCeldasGrid(ciclos.Rows.Count);                
             }
             if (!checkBoxMostrarActividades.Checked)
             {
@@ -515,7 +515,7 @@ namespace Profesores_HistorialHoras
         }
         
 
-        private void fomateaCeldasGrid(int n_ciclos)
+        private void formateaCeldasGrid(int n_ciclos)
         {
             dataGridViewHistorialHorasProfesor.Columns[8].Visible  = false;
             dataGridViewHistorialHorasProfesor.Columns[1].Width    = 420;
