@@ -644,8 +644,8 @@ namespace Profesores_HistorialHoras
                 dataGridViewHistorialHorasProfesor.Rows[p].Cells[m + 3].Value  = ACTIVIDADES.Rows[indice]["tipo"].ToString();
                 if (comboBoxTipoResumen.SelectedIndex == 1)
                 {
-                    int ahuelo = dataGridViewHistorialHorasProfesor.Columns[ACTIVIDADES.Rows[indice]["id_edo_nombramiento_actividad"].ToString() + "~" + DESC_PERIODO_ACTIV].Index;
-                    dataGridViewHistorialHorasProfesor.Rows[p].Cells[ahuelo].Value = ACTIVIDADES.Rows[indice]["total"].ToString().Split('.')[0];
+                    int columna = dataGridViewHistorialHorasProfesor.Columns[ACTIVIDADES.Rows[indice]["id_edo_nombramiento_actividad"].ToString() + "~" + DESC_PERIODO_ACTIV].Index;
+                    dataGridViewHistorialHorasProfesor.Rows[p].Cells[columna].Value = ACTIVIDADES.Rows[indice]["total"].ToString().Split('.')[0];
                 }
                 dataGridViewHistorialHorasProfesor.Rows[p].Cells[dataGridViewHistorialHorasProfesor.Columns.Count - 1].Value = ACTIVIDADES.Rows[indice]["total"].ToString().Split('.')[0];
                 indice = indice + 1;
