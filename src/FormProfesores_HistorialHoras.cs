@@ -847,13 +847,11 @@ namespace Profesores_HistorialHoras
             int n_mes;
             if (f_act > f_ret)
             {
-                int n_mes_exc = 12 - (f_act.Month - f_ret.Month) - f_d;
-                n_mes = n_mes_exc;
+                n_mes = 12 - (f_act.Month - f_ret.Month) - f_d;
             }
             else
             {
-                int n_mes_cum = f_ret.Month - f_act.Month - f_d;
-                n_mes = n_mes_cum;
+                n_mes = f_ret.Month - f_act.Month - f_d;
             }
             return n_añ + " años, " + n_mes + " meses";
         }
