@@ -726,7 +726,7 @@ namespace Profesores_HistorialHoras
             profesor_inf[6] = profesor["Horas Periodo 2"].ToString();
             if (ciclos.Rows.Count == 1)
             {
-                profesor_inf[7] = profesor[textBoxINI.Text.ToString()].ToString().Split('.')[0];
+                profesor_inf[7] = profesor[textBoxINI.Text].ToString().Split('.')[0];
             }
             else
             {
